@@ -7,7 +7,7 @@ namespace File_Crypto
     {
         public static void cript(string Path, string Password)
         {
-            byte[] S = Hash_Generation.Hash(Password);
+            byte[] key = Hash_Generation.Hash(Password);
             FileStream file = new FileStream(Path, FileMode.Open);
             long filesize = file.Length;
             int offset = 0;
@@ -15,7 +15,7 @@ namespace File_Crypto
             int chunksize = 1048576;
             byte[] Data = new byte[chunksize + 1];
             bool end = false;
-            int Slen = S.Length - 1;
+            int lastKeyIndex = key.Length - 1;
 
             if (chunksize > filesize) //encrypt whole file if smaller than (1MB)
             {
@@ -30,10 +30,10 @@ namespace File_Crypto
 
                 for (int i = 0; i <= chunksize; i++)
                 {
-                    Data[i] = (byte)(S[(int)Math.Abs(Math.Round(Math.Sin(Slen + passoffset + S[passoffset]) * 1000) % Slen)] ^ Data[i]);
+                    Data[i] = (byte)(key[(int)Math.Abs(Math.Round(Math.Sin(lastKeyIndex + passoffset + key[passoffset]) * 1000) % lastKeyIndex)] ^ Data[i]);
 
                     passoffset++;
-                    if (passoffset > Slen)
+                    if (passoffset > lastKeyIndex)
                     {
                         passoffset = 0;
                     }

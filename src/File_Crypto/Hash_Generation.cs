@@ -7,22 +7,22 @@ namespace File_Crypto
     {
         public static byte[] Hash(string Password)
         {
-            byte[] B;
-            int S;
+            byte[] passwordBytes;
+            int passwordLength;
             int start = new int();
             byte[] Hash = new byte[1024];
 
             int count = 0;
             int passoffset = 0;
 
-            S = Password.Length;
-            B = Encoding.ASCII.GetBytes(Password);
+            passwordLength = Password.Length;
+            passwordBytes = Encoding.ASCII.GetBytes(Password);
 
             for (byte h = 0; h < 255; h++)
             {
-                for (int i = 0; i < S; i++)
+                for (int i = 0; i < passwordLength; i++)
                 {
-                    Hash[passoffset] = (byte)(Hash[passoffset] ^ (int)(Math.Abs(Math.Round((Math.Cos(start) * 1000)))) ^ B[(int)(Math.Abs(Math.Round(Math.Sin(h * i * S * (passoffset))) * 1000) % S)]);
+                    Hash[passoffset] = (byte)(Hash[passoffset] ^ (int)(Math.Abs(Math.Round((Math.Cos(start) * 1000)))) ^ passwordBytes[(int)(Math.Abs(Math.Round(Math.Sin(h * i * passwordLength * (passoffset))) * 1000) % passwordLength)]);
                     passoffset++;
                     if (!(passoffset < 1024))
                         passoffset = 0;
