@@ -9,10 +9,9 @@ namespace File_Crypto
         {
             byte[] passwordBytes;
             int passwordLength;
-            int start = new int();
+            int start = 0;
             byte[] Hash = new byte[1024];
 
-            int count = 0;
             int passoffset = 0;
 
             passwordLength = Password.Length;
@@ -22,7 +21,7 @@ namespace File_Crypto
             {
                 for (int i = 0; i < passwordLength; i++)
                 {
-                    Hash[passoffset] = (byte)(Hash[passoffset] ^ (int)(Math.Abs(Math.Round((Math.Cos(start) * 1000)))) ^ passwordBytes[(int)(Math.Abs(Math.Round(Math.Sin(h * i * passwordLength * (passoffset))) * 1000) % passwordLength)]);
+                    Hash[passoffset] = (byte)(Hash[passoffset] ^ (int)Math.Abs(Math.Round(Math.Cos(start) * 1000)) ^ passwordBytes[(int)(Math.Abs(Math.Round(Math.Sin(h * i * passwordLength * passoffset)) * 1000) % passwordLength)]);
                     passoffset++;
                     if (!(passoffset < 1024))
                         passoffset = 0;
